@@ -880,6 +880,25 @@ namespace taltavo
         {
             notify.ShowBalloonTip(3000, title, msg, ToolTipIcon.Info);
         }
+        /// <summary>
+        /// 疫情数据接口
+        /// </summary>
+        public const string covidApi = "http://epidemic.example/api/summary";
+        /// <summary>
+        /// 获取疫情数据并以气泡显示
+        /// </summary>
+        private void LoadMessage()
+        {
+            try
+            {
+                string t = Tools.Get(covidApi);
+                Msg("疫情动态 " + Tools.GetMiddleText(t, "updateTime\":\"", "\""), $"确诊:{Tools.GetMiddleText(t, "confirmed\":", ",")}\n疑似:{Tools.GetMiddleText(t, "suspected\":", ",")}\n治愈:{Tools.GetMiddleText(t, "cured\":", ",")}\n死亡:{Tools.GetMiddleText(t, "dead\":", ",")}");
+            }
+            catch (Exception ex)
+            {
+                Status = ex.Message;
+            }
+        }
         private void btnSkin_Click(object sender, EventArgs e)
         {
             try

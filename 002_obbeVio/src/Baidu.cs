@@ -1,3 +1,5 @@
+using Music;
+using Program = ToolBox.Tools;
 using System;
 
 namespace obbeVio
