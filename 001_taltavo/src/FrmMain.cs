@@ -75,7 +75,7 @@ namespace taltavo
             get { return status.Text; }
             set { status.Text = value; }
         }
-        public int Blur { get { return (int)trcBlur.Value * 100; } }
+        public int Blur { get { return (int)(trcBlur.Value * 100); } }
         /// <summary>
         /// Stores the song in the form's Tag. The player URL, singer backdrop and lyrics change
         /// only when the URL differs, so assigning the same song again keeps playback where it is.
@@ -455,7 +455,7 @@ namespace taltavo
                 }
                 if (chkPic.Checked && s.Pic != null)
                 {
-                    s.Pic.Save($"{txtPath.Text}\\{FileNameOf(s)}.jpg",ImageFormat.Jpeg);
+                    using (Stream f = File.Create($"{txtPath.Text}\\{FileNameOf(s)}.jpg")) s.Pic.Save(f, ImageFormat.Jpeg);
                 }
             }
             catch (Exception ex)
@@ -643,7 +643,10 @@ namespace taltavo
         {
             if (chkBlur.Checked)
             {
+                // The blurred image must not raise this handler again.
+                BackgroundImageChanged -= FrmMain_BackgroundImageChanged;
                 BackgroundImage = Tools.GaussianBlur(BackgroundImage,Blur);
+                BackgroundImageChanged += FrmMain_BackgroundImageChanged;
             }
         }
         private void trcBlur_Click(object sender, EventArgs e)
