@@ -130,6 +130,11 @@ public class PlayerTests
         Assert.Equal(4, p.Get<SkinListBox>("lrcView").Items.Count);
         Assert.True(PlayerFixture.WaitFor(() => File.Exists(Path.Combine(downloads, "林晓 - 夜空的歌.m4a"))));
 
+        Select(lstSong, 1, "夜空的歌");
+        Play(lstSong);
+        Assert.IsType<Kuwo>(form.CurrentSong);
+        Assert.EndsWith("/media/kuwo/186001.mp3", p.Get<AxWMPLib.AxWindowsMediaPlayer>("player").URL);
+
         lstSong.SelectSubItem = null;
         Play(lstSong);
         Assert.Equal("您未选择任何歌曲", form.Status);
