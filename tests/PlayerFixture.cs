@@ -35,10 +35,11 @@ public class PlayerFixture : IDisposable
         Assert.True(WaitFor(() => Form.Status == "加载完毕,祝您听歌愉快"));
         Form.Invoke((MethodInvoker)(() => StartUp = new object[] { Form.CurrentSong, Get<Label>("lblInfo").Text, Form.Text,
             Get<AxWMPLib.AxWindowsMediaPlayer>("player").URL, Get<PictureBox>("picAlbum").Image,
-            string.Join(",", Get<DMSkin.Controls.MyListBox>("lstGedan").Items.Select(l => l.Text + ":" + l.SubItems.Count)) }));
+            string.Join(",", Get<DMSkin.Controls.MyListBox>("lstGedan").Items.Select(l => l.Text + ":" + l.SubItems.Count)),
+            string.Join(",", Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "BalloonWindow").Select(f => f.Text)) }));
     }
 
-    /// <summary>What the window showed once started: song, info label, title, player URL, cover, playlists.</summary>
+    /// <summary>What the window showed once started: song, info label, title, player URL, cover, playlists, tray balloon.</summary>
     public object[] StartUp;
 
     public T Get<T>(string name)

@@ -64,6 +64,7 @@ public class PlayerTests
         Assert.EndsWith("/media/netease/30051507.mp3", (string)p.StartUp[3]);
         Assert.Equal(120, ((Image)p.StartUp[4]).Width);
         Assert.Equal("林晓作品:2", p.StartUp[5]);
+        Assert.Equal("世界上最遥远的距离不是天涯海角,\n而是我站在你面前,却看不见你的容颜.", p.StartUp[6]);
     }
 
     [Fact]
@@ -346,10 +347,10 @@ public class PlayerTests
     [Fact]
     public void EpidemicFiguresComeFromTheService()
     {
-        string before = form.Status;
         p.Call("btnCOVID19_Click");
-        Assert.True(PlayerFixture.WaitFor(() => !p.Get<System.ComponentModel.BackgroundWorker>("bgwCOVID19").IsBusy));
-        Assert.Equal(before, form.Status);
+        Form balloon = null;
+        Assert.True(PlayerFixture.WaitFor(() => (balloon = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "BalloonWindow" && f.Text.StartsWith("确诊"))) != null, 10));
+        Assert.Equal("确诊:90314\n疑似:12\n治愈:85236\n死亡:4717", balloon.Text);
     }
 
     [Fact]

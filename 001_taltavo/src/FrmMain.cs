@@ -895,7 +895,8 @@ namespace taltavo
             try
             {
                 string t = Tools.Get(covidApi);
-                Msg("疫情动态 " + Tools.GetMiddleText(t, "updateTime\":\"", "\""), $"确诊:{Tools.GetMiddleText(t, "confirmed\":", ",")}\n疑似:{Tools.GetMiddleText(t, "suspected\":", ",")}\n治愈:{Tools.GetMiddleText(t, "cured\":", ",")}\n死亡:{Tools.GetMiddleText(t, "dead\":", ",")}");
+                // The balloon is shown from the window's thread.
+                Invoke((MethodInvoker)(() => Msg("疫情动态 " + Tools.GetMiddleText(t, "updateTime\":\"", "\""), $"确诊:{Tools.GetMiddleText(t, "confirmed\":", ",")}\n疑似:{Tools.GetMiddleText(t, "suspected\":", ",")}\n治愈:{Tools.GetMiddleText(t, "cured\":", ",")}\n死亡:{Tools.GetMiddleText(t, "dead\":", ",")}")));
             }
             catch (Exception ex)
             {
