@@ -97,6 +97,19 @@ namespace CCWin.SkinControl
             SetStyle(ControlStyles.SupportsTransparentBackColor, true);
         }
 
+        /// <summary>
+        /// Set from the window's workers too: the selection moves on the window's thread.
+        /// </summary>
+        public new int SelectedIndex
+        {
+            get { return base.SelectedIndex; }
+            set
+            {
+                if (InvokeRequired && IsHandleCreated) BeginInvoke((Action)(() => base.SelectedIndex = value));
+                else base.SelectedIndex = value;
+            }
+        }
+
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
             if (e.Index < 0 || e.Index >= Items.Count) return;

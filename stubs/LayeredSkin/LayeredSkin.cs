@@ -48,7 +48,13 @@ namespace LayeredSkin.Controls
         public double Value
         {
             get { return value; }
-            set { this.value = Math.Min(Math.Max(value, 0), 1); Invalidate(); }
+            set
+            {
+                this.value = Math.Min(Math.Max(value, 0), 1);
+                // Set from the window's workers too: it is redrawn on the window's thread.
+                if (InvokeRequired && IsHandleCreated) BeginInvoke((Action)Invalidate);
+                else Invalidate();
+            }
         }
 
         public LayeredTrackBar()
