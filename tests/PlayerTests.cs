@@ -331,6 +331,66 @@ public class PlayerTests
         Assert.Equal(new Size(1920, 1080), form.BackgroundImage.Size);
     }
 
+    /// <summary>Presses OK on the next dialog the window opens, from another thread while it waits.</summary>
+    private System.Threading.Tasks.Task AnswerDialog()
+    {
+        var before = Application.OpenForms.Cast<Form>().ToList();
+        return System.Threading.Tasks.Task.Run(() =>
+        {
+            Form dialog = null;
+            Assert.True(PlayerFixture.WaitFor(() => (dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !before.Contains(f) && f.Visible)) != null, 10));
+            System.Threading.Thread.Sleep(300);
+            Func<Control, Button> ok = null;
+            ok = c => c.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "OK") ?? c.Controls.Cast<Control>().Select(ok).FirstOrDefault(b => b != null);
+            dialog.BeginInvoke((MethodInvoker)(() => ((Button)dialog.AcceptButton ?? ok(dialog)).PerformClick()));
+        });
+    }
+
+    private void WithDialog(string handler, MouseButtons button = MouseButtons.Left)
+    {
+        var answer = AnswerDialog();
+        p.Call(handler, null, new MouseEventArgs(button, 1, 0, 0, 0));
+        answer.Wait();
+    }
+
+    [Fact]
+    public void CoverLoadsAnImageFileAndSavesAsJpeg()
+    {
+        string file = Path.Combine(downloads, "cover.png");
+        new Bitmap(30, 20).Save(file, System.Drawing.Imaging.ImageFormat.Png);
+        p.Get<OpenFileDialog>("open").FileName = file;
+        WithDialog("picAlbum_MouseUp");
+        Assert.Equal(new Size(30, 20), p.Get<PictureBox>("picAlbum").Image.Size);
+
+        string saved = Path.Combine(downloads, "saved.jpg");
+        p.Get<SaveFileDialog>("savePic").FileName = saved;
+        WithDialog("picAlbum_MouseUp", MouseButtons.Right);
+        Assert.Equal(System.Drawing.Imaging.ImageFormat.Jpeg.Guid, Image.FromFile(saved).RawFormat.Guid);
+    }
+
+    [Fact]
+    public void BackgroundAndTextColourComeFromTheDialogs()
+    {
+        string file = Path.Combine(downloads, "back.png");
+        new Bitmap(64, 48).Save(file, System.Drawing.Imaging.ImageFormat.Png);
+        p.Get<OpenFileDialog>("open").FileName = file;
+        WithDialog("btnSkin_Click");
+        Assert.Equal("背景更换成功", form.Status);
+        Assert.Equal(new Size(64, 48), form.BackgroundImage.Size);
+        FrmMain next = null;
+        p.Ui(() => next = new FrmMain());
+        Assert.Equal(new Size(64, 48), next.BackgroundImage.Size);
+        p.Ui(() => next.Dispose());
+        // Image.Save is not mapped by MONO_IOMAP: the file is named "res\Back.png" here, as FromFile reads it.
+        System.Diagnostics.Process.Start("rm", "'res\\Back.png'").WaitForExit();
+
+        p.Get<ColorDialog>("color").Color = Color.Red;
+        WithDialog("btnColor_Click");
+        Assert.Equal(Color.Red.ToArgb(), form.ForeColor.ToArgb());
+        Assert.Equal(Color.Red.ToArgb(), lstSong.ForeColor.ToArgb());
+        p.Ui(() => { form.ForeColor = lstSong.ForeColor = Color.Black; });
+    }
+
     [Fact]
     public void WindowButtonsAndTrayRestore()
     {
