@@ -254,7 +254,7 @@ public class PlayerTests
     }
 
     [Fact]
-    public void ImportAddsNeteaseAndKaraokeListsAndIgnoresAnEmptyId()
+    public void ImportAddsNeteaseAndKaraokeListsAndReportsFailures()
     {
         var txtId = p.Get<TextBox>("txtId");
         int before = lstGedan.Items.Count;
@@ -272,9 +272,14 @@ public class PlayerTests
         p.Ui(() => { p.Get<RadioButton>("rdoWesing").Checked = true; txtId.Text = "64999a872d2a3f8c"; });
         p.Call("btnSearchList_Click");
         p.Idle();
-        p.Ui(() => p.Get<RadioButton>("rdoWy").Checked = true);
         Assert.Equal("小鱼", lstGedan.Items.Last().Text);
         Assert.Equal(10, lstGedan.Items.Last().SubItems.Count);
+
+        p.Ui(() => { p.Get<RadioButton>("rdoWy").Checked = true; txtId.Text = "1"; });
+        var failure = AnswerDialog("歌单解析失败");
+        p.Call("btnSearchList_Click");
+        failure.Wait();
+        p.Idle();
 
         Select(lstGedan, lstGedan.Items.Count - 1, "永遠");
         Play(lstGedan);
@@ -332,7 +337,7 @@ public class PlayerTests
     }
 
     /// <summary>Presses OK on the next dialog the window opens, from another thread while it waits.</summary>
-    private System.Threading.Tasks.Task AnswerDialog()
+    private System.Threading.Tasks.Task AnswerDialog(string title = null)
     {
         var before = Application.OpenForms.Cast<Form>().ToList();
         return System.Threading.Tasks.Task.Run(() =>
@@ -340,6 +345,7 @@ public class PlayerTests
             Form dialog = null;
             Assert.True(PlayerFixture.WaitFor(() => (dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !before.Contains(f) && f.Visible)) != null, 10));
             System.Threading.Thread.Sleep(300);
+            if (title != null) Assert.Equal(title, dialog.Text);
             Func<Control, Button> ok = null;
             ok = c => c.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "OK") ?? c.Controls.Cast<Control>().Select(ok).FirstOrDefault(b => b != null);
             dialog.BeginInvoke((MethodInvoker)(() => ((Button)dialog.AcceptButton ?? ok(dialog)).PerformClick()));
