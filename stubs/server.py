@@ -221,6 +221,7 @@ class Handler(BaseHTTPRequestHandler):
         self.send_response(200)
         self.send_header("Content-Type", kind)
         self.send_header("Content-Length", str(len(data)))
+        self.send_header("Connection", "close")
         self.end_headers()
         if not head:
             self.wfile.write(data)
@@ -271,6 +272,7 @@ class Handler(BaseHTTPRequestHandler):
 
 
 def main():
+    ThreadingHTTPServer.request_queue_size = 64
     http = ThreadingHTTPServer(("127.0.0.1", 80), Handler)
     https = ThreadingHTTPServer(("127.0.0.1", 443), Handler)
     ctx = ssl.SSLContext(ssl.PROTOCOL_TLS_SERVER)

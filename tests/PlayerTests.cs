@@ -108,6 +108,7 @@ public class PlayerTests
         p.Call("搜索艺术家ToolStripMenuItem_Click");
         p.Idle();
         Assert.Equal("Sky Band", p.Get<TextBox>("txtWord").Text);
+        Assert.Equal("搜索完毕", form.Status);
         Assert.Equal(new[] { "远方 Remix" }, Names(3));
 
         lstSong.SelectSubItem = null;
