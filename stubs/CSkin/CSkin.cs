@@ -98,6 +98,30 @@ namespace CCWin.SkinControl
         }
 
         /// <summary>
+        /// Filled by the window's workers too: the lines change on the window's thread.
+        /// </summary>
+        public new SkinObjectCollection Items { get { return (SkinObjectCollection)base.Items; } }
+
+        protected override ObjectCollection CreateItemCollection()
+        {
+            return new SkinObjectCollection(this);
+        }
+
+        public class SkinObjectCollection : ObjectCollection
+        {
+            private readonly SkinListBox owner;
+            public SkinObjectCollection(SkinListBox owner) : base(owner) { this.owner = owner; }
+            private void OnOwnerThread(Action action)
+            {
+                if (owner.InvokeRequired && owner.IsHandleCreated) owner.Invoke(action);
+                else action();
+            }
+            public new int Add(object item) { int i = -1; OnOwnerThread(() => i = base.Add(item)); return i; }
+            public new void AddRange(object[] items) { OnOwnerThread(() => base.AddRange(items)); }
+            public new void Clear() { OnOwnerThread(() => base.Clear()); }
+        }
+
+        /// <summary>
         /// Set from the window's workers too: the selection moves on the window's thread.
         /// </summary>
         public new int SelectedIndex
@@ -130,5 +154,17 @@ namespace CCWin.SkinControl
 
     public class SkinPictureBox : PictureBox
     {
+        /// <summary>
+        /// Set by the window's workers too: the picture changes on the window's thread.
+        /// </summary>
+        public new Image Image
+        {
+            get { return base.Image; }
+            set
+            {
+                if (InvokeRequired && IsHandleCreated) BeginInvoke((Action)(() => base.Image = value));
+                else base.Image = value;
+            }
+        }
     }
 }
