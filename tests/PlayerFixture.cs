@@ -27,7 +27,14 @@ public class PlayerFixture : IDisposable
         string stubs = Path.GetFullPath(Path.Combine("..", "..", "..", "..", "stubs", "bin"));
         Environment.SetEnvironmentVariable("PATH", stubs + ":" + Environment.GetEnvironmentVariable("PATH"));
         var shown = new ManualResetEvent(false);
-        var ui = new Thread(() => { Form = new FrmMain(); Form.Shown += (s, e) => shown.Set(); Application.Run(Form); });
+        var ui = new Thread(() =>
+        {
+            Application.ThreadException += (s, e) => Log += e.Exception + "\n";
+            Form = new FrmMain();
+            Form.Shown += (s, e) => shown.Set();
+            Form.HandleDestroyed += (s, e) => Log += "destroyed at " + Environment.StackTrace + "\n";
+            Application.Run(Form);
+        });
         ui.SetApartmentState(ApartmentState.STA);
         ui.IsBackground = true;
         ui.Start();
@@ -42,6 +49,9 @@ public class PlayerFixture : IDisposable
     /// <summary>What the window showed once started: song, info label, title, player URL, cover, playlists, tray balloon.</summary>
     public object[] StartUp;
 
+    /// <summary>Exceptions on the window's thread, and how its window went away.</summary>
+    public string Log = "";
+
     public T Get<T>(string name)
     {
         const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
@@ -53,6 +63,7 @@ public class PlayerFixture : IDisposable
     public void Call(string handler, object sender = null, EventArgs e = null)
     {
         MethodInfo m = typeof(FrmMain).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance);
+        Assert.True(Form.IsHandleCreated, Log);
         Form.Invoke((MethodInvoker)(() => m.Invoke(Form, new[] { sender, e ?? EventArgs.Empty })));
     }
 
