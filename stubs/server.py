@@ -32,7 +32,7 @@ request, not stored. Each reply has the shape its caller cuts with GetMiddleText
   epidemic.example/api/summary  {"confirmed":N,"suspected":N,"cured":N,"dead":N,"updateTime":".."}
   media.example  /cover/<key>.png, /media/<source>/<id>.<ext> (silent MP3 frames, 16000 bytes a second)
 """
-import json, os, ssl, struct, sys, threading, zlib
+import functools, json, os, ssl, struct, sys, threading, zlib
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from urllib.parse import urlparse, parse_qs, unquote
 
@@ -166,6 +166,7 @@ def wesing_detail(shareid):
     return None
 
 
+@functools.lru_cache(maxsize=64)
 def png(w, h, colour, stripes):
     """A w x h PNG of one colour, with light diagonal stripes when asked."""
     r, g, b = colour
@@ -259,7 +260,7 @@ class Handler(BaseHTTPRequestHandler):
                 return self.reply(wesing_page(q), head=head)
             return self.reply(wesing_detail(q.get("shareid", "")), head=head)
         if host == "image-search.example":
-            c = CAT["singers"].get(q.get("word", ""))
+            c = tuple(CAT["singers"].get(q.get("word", ""), ())) or None
             return self.reply(png(480, 270, c, True) if c else None, "image/png", head)
         if host == "epidemic.example":
             return self.reply(json.dumps(CAT["epidemic"], separators=(",", ":")), head=head)

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Music;
 
@@ -18,14 +19,13 @@ namespace taltavo
         private readonly Button btnParse = new Button();
         private readonly Button btnDown = new Button();
         private readonly BackgroundWorker bgwDown = new BackgroundWorker();
+        private readonly Panel panTop = new Panel();
 
         public FrmMultiDown(List<Song> songs) : this()
         {
             panTop.Visible = false;
             AddSongs(songs);
         }
-
-        private readonly Panel panTop = new Panel();
 
         public FrmMultiDown()
         {
@@ -71,9 +71,7 @@ namespace taltavo
             if (txtId.Text.Trim() == "") return;
             try
             {
-                List<Song> list = new List<Song>();
-                foreach (Song s in SongList.FromNetease(txtId.Text.Trim()).SubItems) list.Add(s);
-                AddSongs(list);
+                AddSongs(SongList.FromNetease(txtId.Text.Trim()).SubItems.Cast<Song>());
             }
             catch (Exception ex)
             {

@@ -43,13 +43,8 @@ namespace ToolBox
         /// </summary>
         public static string GetMiddleText(string text, string left, string right)
         {
-            if (text == null) return "";
-            int start = left == "" ? 0 : text.IndexOf(left, StringComparison.Ordinal);
-            if (start < 0) return "";
-            start += left.Length;
-            int end = text.IndexOf(right, start, StringComparison.Ordinal);
-            if (end < 0) return "";
-            return text.Substring(start, end - start);
+            int pos = 0;
+            return Cut(text, left, right, ref pos) ?? "";
         }
 
         /// <summary>
@@ -58,19 +53,27 @@ namespace ToolBox
         public static string[] GetMiddleTextMultiple(string text, string left, string right)
         {
             List<string> res = new List<string>();
-            if (text == null) return res.ToArray();
             int pos = 0;
-            while (true)
+            for (string item = Cut(text, left, right, ref pos); item != null; item = Cut(text, left, right, ref pos))
             {
-                int start = text.IndexOf(left, pos, StringComparison.Ordinal);
-                if (start < 0) break;
-                start += left.Length;
-                int end = text.IndexOf(right, start, StringComparison.Ordinal);
-                if (end < 0) break;
-                res.Add(text.Substring(start, end - start));
-                pos = end + right.Length;
+                res.Add(item);
             }
             return res.ToArray();
+        }
+
+        /// <summary>
+        /// 从pos起找left与其后的right,返回其间文本并把pos移到right之后;找不到返回null
+        /// </summary>
+        private static string Cut(string text, string left, string right, ref int pos)
+        {
+            if (text == null) return null;
+            int start = text.IndexOf(left, pos, StringComparison.Ordinal);
+            if (start < 0) return null;
+            start += left.Length;
+            int end = text.IndexOf(right, start, StringComparison.Ordinal);
+            if (end < 0) return null;
+            pos = end + right.Length;
+            return text.Substring(start, end - start);
         }
 
         /// <summary>
