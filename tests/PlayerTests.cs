@@ -49,6 +49,10 @@ public class PlayerTests
         return s;
     }
 
+    /// <summary>Runs a private handler of a window from within the window's thread.</summary>
+    private static void Handle(FrmMain target, string handler) =>
+        typeof(FrmMain).GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(target, new object[] { null, EventArgs.Empty });
+
     private void Play(MyListBox list)
     {
         p.Call("lstSong_MouseDoubleClick", list, new MouseEventArgs(MouseButtons.Left, 2, 10, 10, 0));
@@ -150,11 +154,11 @@ public class PlayerTests
         Play(lstSong);
         var player = p.Get<AxWMPLib.AxWindowsMediaPlayer>("player");
         var lrcView = p.Get<SkinListBox>("lrcView");
-        // 10 s less the slider's 2.5 s: the first line at or after 7.5 s is the third (9.5 s).
+        // 10 s less the slider's 2.5 s: the line sung at 7.5 s is the second (4 s), not the third (9.5 s).
         p.Ui(() => player.Ctlcontrols.currentPosition = 10);
-        Assert.True(PlayerFixture.WaitFor(() => lrcView.SelectedIndex == 2, 5));
+        Assert.True(PlayerFixture.WaitFor(() => lrcView.SelectedIndex == 1, 5));
         p.Ui(() => p.Get<LayeredTrackBar>("trcOffset").Value = 0.5);
-        Assert.True(PlayerFixture.WaitFor(() => lrcView.SelectedIndex == 3, 5));
+        Assert.True(PlayerFixture.WaitFor(() => lrcView.SelectedIndex == 2, 5));
         p.Ui(() => p.Get<LayeredTrackBar>("trcOffset").Value = 0.25);
 
         p.Ui(() => { player.Ctlcontrols.pause(); lrcView.SelectedIndex = 1; });
@@ -196,8 +200,10 @@ public class PlayerTests
     {
         Search("晨光");
         Select(lstSong, 4, "晨光");
-        p.Call("下载ToolStripMenuItem_Click");
+        // A second click while the first download runs is ignored.
+        Exception twice = Record.Exception(() => p.Ui(() => { Handle(form, "下载ToolStripMenuItem_Click"); Handle(form, "下载ToolStripMenuItem_Click"); }));
         p.Idle();
+        Assert.Null(twice);
         string path = Path.Combine(downloads, "林晓 - 晨光");
         Assert.True(PlayerFixture.WaitFor(() => File.Exists(path + ".mp3") && new FileInfo(path + ".mp3").Length == 120 * 16000 / 417 * 417));
         Assert.Equal(3, Lyric.Parse(File.ReadAllText(path + ".lrc")).Words.Count);
@@ -307,6 +313,9 @@ public class PlayerTests
         Assert.Same(s, form.CurrentSong);
         Assert.True(player.Ctlcontrols.currentPosition >= 30);
         Assert.NotNull(p.Get<PictureBox>("picAlbum").Image);
+
+        // A window started without a network has no current song to refresh.
+        p.Ui(() => { using (FrmMain offline = new FrmMain()) Handle(offline, "btnRefresh_Click"); });
     }
 
     [Fact]

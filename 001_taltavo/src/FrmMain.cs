@@ -84,6 +84,10 @@ namespace taltavo
         /// playing.
         /// </summary>
         public Song CurrentSong { get { return (Song)Tag; } set { Tag = value; Song s = value;Status = s.DisplayName; lblInfo.Text = $"{s.Artist}\n{s.Name}\n{s.Album}"; Title = $"{s.Artist} - {s.Name} taltavo";if (s.Pic != null){this.picAlbum.Image = s.Pic;picSong.Image = s.Pic;}else{picSong.Image =Image.FromFile("res\\logo.jpg");picAlbum.Image = Image.FromFile("res\\logo.jpg");}if (player.URL != s.Url){player.URL = s.Url;if (chkSingerPic.Checked){Image pic =Tools.SearchImage(s.Artist , 1920, 1080);if (pic != null){BackgroundImage = pic;}else{BackgroundImage = Image.FromFile("res\\back.png");}}if (s.Lrc!= null) { LoadLrc(s.Lrc); }}foreach (Song item in PlayList){item.IsPlaying = false;}s.IsPlaying = true;IsBusy = false;} }
+        /// <summary>
+        /// Sets the pause button's image and releases the one it replaces.
+        /// </summary>
+        private Image PauseImage { set { Image old = btnPause.Image; btnPause.Image = value; old?.Dispose(); } }
         public ListBox.ObjectCollection PlayList { get { return frmList.playList.Items; } }
         public static Lyric CurrentLrc { get; set; }
         /// <summary>
@@ -282,7 +286,7 @@ namespace taltavo
             List<Song> tempSong = new List<Song>();
             #region 网易
             status.Text = "正在查询网易音乐";
-            var t = Tools.Get($"https://music.api.example/api.php?callback=jQuery11130182920795747622_1585018563804&types=search&count=30&source=netease&pages={1}&name={s.Name}");
+            var t = Tools.Get($"https://music.api.example/api.php?callback=jQuery11130182920795747622_1585018563804&types=search&count=30&source=netease&pages={1}&name={Uri.EscapeDataString(s.Name)}");
             var m = Tools.GetMiddleTextMultiple(t, "{\"", "},");
             foreach (string item in m)
             {
@@ -300,7 +304,7 @@ namespace taltavo
             #region 虾米
             tempSong.Clear();
             status.Text = "正在查询虾米音乐";
-            t = Tools.Get($"https://music.api.example/api.php?callback=jQuery11130182920795747622_1585018563804&types=search&count=30&source=xiami&pages={1}&name={s.Name}");
+            t = Tools.Get($"https://music.api.example/api.php?callback=jQuery11130182920795747622_1585018563804&types=search&count=30&source=xiami&pages={1}&name={Uri.EscapeDataString(s.Name)}");
             m = Tools.GetMiddleTextMultiple(t, "{\"", "},");
             foreach (string item in m)
             {
@@ -318,7 +322,7 @@ namespace taltavo
             #region 百度
             tempSong.Clear();
             status.Text = "正在查询百度音乐";
-            t = Tools.Get($"https://music.api.example/api.php?callback=jQuery11130182920795747622_1585018563804&types=search&count=30&source=baidu&pages={1}&name={s.Name}");
+            t = Tools.Get($"https://music.api.example/api.php?callback=jQuery11130182920795747622_1585018563804&types=search&count=30&source=baidu&pages={1}&name={Uri.EscapeDataString(s.Name)}");
             m = Tools.GetMiddleTextMultiple(t, "{\"", "},");
             foreach (string item in m)
             {
@@ -336,7 +340,7 @@ namespace taltavo
             #region 酷我
             tempSong.Clear();
             status.Text = "正在查询酷我音乐";
-            t = Tools.Get($"http://search.kuwo.cn/r.s?SONGNAME={s.Name}&ft=music&rformat=json&encoding=utf8&rn=30&callback=song&vipver=MUSIC_8.0.3.1");
+            t = Tools.Get($"http://search.kuwo.cn/r.s?SONGNAME={Uri.EscapeDataString(s.Name)}&ft=music&rformat=json&encoding=utf8&rn=30&callback=song&vipver=MUSIC_8.0.3.1");
             m = Tools.GetMiddleTextMultiple(t, "{'AA", "tpay");
             foreach (string item in m)
             {
@@ -354,7 +358,7 @@ namespace taltavo
             #region QQ
             tempSong.Clear();
             status.Text = "正在查询QQ音乐";
-            t = Tools.Get($"https://music.api.example/api.php?callback=jQuery11130182920795747622_1585018563804&types=search&count=30&source=tencent&pages={1}&name={s.Name}");
+            t = Tools.Get($"https://music.api.example/api.php?callback=jQuery11130182920795747622_1585018563804&types=search&count=30&source=tencent&pages={1}&name={Uri.EscapeDataString(s.Name)}");
             m = Tools.GetMiddleTextMultiple(t, "{\"", "},");
             foreach (string item in m)
             {
@@ -373,7 +377,7 @@ namespace taltavo
             tempSong.Clear();
             tempSong.Clear();
             status.Text = "正在查询酷狗音乐";
-            t = Tools.Get(string.Format("https://music.api.example/api.php?callback=jQuery11130182920795747622_1585018563804&types=search&count=30&source=kugou&pages={0}&name={1}", 1, s.Name));
+            t = Tools.Get(string.Format("https://music.api.example/api.php?callback=jQuery11130182920795747622_1585018563804&types=search&count=30&source=kugou&pages={0}&name={1}", 1, Uri.EscapeDataString(s.Name)));
             m = Tools.GetMiddleTextMultiple(t, "{\"", "},");
             foreach (string item in m)
             {
@@ -434,7 +438,10 @@ namespace taltavo
             {
                 Status = ex.Message;
             }
-            IsBusy = false;
+            finally
+            {
+                IsBusy = false;
+            }
         }
         private void bgwDown_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -462,7 +469,10 @@ namespace taltavo
             {
                 Status = ex.Message;
             }
-            IsBusy = false;
+            finally
+            {
+                IsBusy = false;
+            }
         }
         /// <summary>
         /// Builds "Artist - Name" with every character that is invalid in a file name replaced by
@@ -503,12 +513,12 @@ namespace taltavo
             if (Playing)
             {
                 Playing = true;
-                btnPause.Image = Image.FromFile("res\\pause.png");
+                PauseImage = Image.FromFile("res\\pause.png");
             }
             else
             {
                 Playing = false;
-                btnPause.Image = Image.FromFile("res\\play.png");
+                PauseImage = Image.FromFile("res\\play.png");
             }
         }
         private void trcVol_Scroll(object sender, EventArgs e)
@@ -539,15 +549,15 @@ namespace taltavo
             // Resets the bar to 0 before reading the new media's position.
             trcDur.Value = 0;
             trcDur.Value = Duration;
-            btnPause.Image = Image.FromFile("res\\pause.png");
+            PauseImage = Image.FromFile("res\\pause.png");
             lblDuration.Text = string.Format("{0}/{1}", player.Ctlcontrols.currentPositionString, player.currentMedia.durationString);
                 if (player.playState == WMPLib.WMPPlayState.wmppsPlaying)
                 {
-                    btnPause.Image = Image.FromFile("res\\pause.png");
+                    PauseImage = Image.FromFile("res\\pause.png");
                 }
                 else
                 {
-                    btnPause.Image = Image.FromFile("res\\play.png");
+                    PauseImage = Image.FromFile("res\\play.png");
                 }
         }
         private void btnPause_Click(object sender, EventArgs e)
@@ -558,12 +568,12 @@ namespace taltavo
                 if (player.playState == WMPLib.WMPPlayState.wmppsPlaying)
                 {
                     player.Ctlcontrols.pause();
-                    btnPause.Image = Image.FromFile("res\\play.png");
+                    PauseImage = Image.FromFile("res\\play.png");
                 }
                 else
                 {
                     player.Ctlcontrols.play();
-                    btnPause.Image = Image.FromFile("res\\pause.png");
+                    PauseImage = Image.FromFile("res\\pause.png");
                 }
             }
             catch
@@ -604,12 +614,12 @@ namespace taltavo
                         Lyric l = CurrentLrc;
                         // Target time in seconds: the position, plus the slider shift, plus the
                         // lyric's own Offset. The slider maps (Value*100 - 50)/10, so 0.25 gives
-                        // -2.5 s and 0.5 gives 0. The loop selects the first line whose Time is at
-                        // or after that target.
+                        // -2.5 s and 0.5 gives 0. The loop selects the last line whose Time is at
+                        // or before that target.
                         double time = d + (double)(trcOffset.Value * 100 - 50) / 10 + l.Offset;
-                        for (int i = 0; i < l.Words.Count; i++)
+                        for (int i = l.Words.Count - 1; i >= 0; i--)
                         {
-                            if (l.Words[i].Time >= time)
+                            if (l.Words[i].Time <= time)
                             {
                                 lrcView.SelectedIndex = i;
                                 break;
@@ -665,7 +675,7 @@ namespace taltavo
         {
             if (e.Button == MouseButtons.Right)
             {
-                menuGedan.Show(this, e.Location);
+                menuGedan.Show(lstGedan, e.Location);
             }
         }
         /// <summary>
@@ -674,6 +684,7 @@ namespace taltavo
         /// </summary>
         private void btnRefresh_Click(object sender, EventArgs e)
         {
+            if (CurrentSong == null) return;
             CurrentSong.GetData();
             CurrentSong = CurrentSong;
         }
@@ -681,7 +692,8 @@ namespace taltavo
         #region 文件块
         private void 下载ToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            bgwDown.RunWorkerAsync(lstGedan);
+            if (!bgwDown.IsBusy)
+                bgwDown.RunWorkerAsync(lstGedan);
         }
         /// <summary>
         /// Collects every song from every imported playlist into a single batch.
@@ -727,7 +739,7 @@ namespace taltavo
         {
             if (e.Button == MouseButtons.Right)
             {
-                menuSong.Show(this,e.Location);
+                menuSong.Show(lstSong,e.Location);
             }
         }
         /// <summary>
@@ -748,7 +760,8 @@ namespace taltavo
         }
         private void 下载ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            bgwDown.RunWorkerAsync(lstSong);
+            if (!bgwDown.IsBusy)
+                bgwDown.RunWorkerAsync(lstSong);
         }
         private void 批量下载ToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -845,7 +858,7 @@ namespace taltavo
                 this.lstGedan.SubItemMouseOnColor = Color.FromArgb(70, Color.Black);
                 this.lstGedan.ItemMouseOnColor = Color.FromArgb(70, Color.Black);
                 this.lstGedan.SubItemSelectColor = Color.FromArgb(70, Color.Green);
-                this.BackgroundImage = Image.FromFile("res\\Back.png");
+                using (Image back = Image.FromFile("res\\Back.png")) this.BackgroundImage = new Bitmap(back);
             }
             catch (Exception)
             {
