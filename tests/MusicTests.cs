@@ -137,7 +137,8 @@ public class MusicTests
         Assert.Equal("再见", ((Song)k.SubItems[9]).Name);
         Assert.Equal("K歌", SongList.FromWesing("64999a872d2a3f8c", "K歌").Text);
 
-        SongList joined = SongList.Join("全部", new SongList("a", first, audio), new SongList("b", video));
+        // Lists filled only through SubItems, as the loaders make them, add nothing.
+        SongList joined = SongList.Join("全部", new SongList("a", first, audio), list, k, new SongList("b", video));
         Assert.Equal(new Song[] { first, audio, video }, joined.SubItems.Cast<Song>());
     }
 

@@ -124,6 +124,7 @@ namespace Music
             items.Text = title;
             foreach(SongList item in lists)
             {
+                if (item.Lst == null) continue;
                 foreach(Song song in item.Lst)
                 {
                     items.SubItems.Add(song);
