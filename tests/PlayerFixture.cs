@@ -59,12 +59,12 @@ public class PlayerFixture : IDisposable
         return (T)value;
     }
 
-    /// <summary>Runs a private handler of FrmMain on the window's thread, as a click would.</summary>
-    public void Call(string handler, object sender = null, EventArgs e = null)
+    /// <summary>Runs a private handler of FrmMain (of another window when given) on the window's thread, as a click would.</summary>
+    public void Call(string handler, object sender = null, EventArgs e = null, FrmMain on = null)
     {
         MethodInfo m = typeof(FrmMain).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance);
         Assert.True(Form.IsHandleCreated, Log);
-        Form.Invoke((MethodInvoker)(() => m.Invoke(Form, new[] { sender, e ?? EventArgs.Empty })));
+        Form.Invoke((MethodInvoker)(() => m.Invoke(on ?? Form, new[] { sender, e ?? EventArgs.Empty })));
     }
 
     public void Ui(Action action) => Form.Invoke(action);

@@ -49,10 +49,6 @@ public class PlayerTests
         return s;
     }
 
-    /// <summary>Runs a private handler of a window from within the window's thread.</summary>
-    private static void Handle(FrmMain target, string handler) =>
-        typeof(FrmMain).GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(target, new object[] { null, EventArgs.Empty });
-
     private void Play(MyListBox list)
     {
         p.Call("lstSong_MouseDoubleClick", list, new MouseEventArgs(MouseButtons.Left, 2, 10, 10, 0));
@@ -201,7 +197,7 @@ public class PlayerTests
         Search("晨光");
         Select(lstSong, 4, "晨光");
         // A second click while the first download runs is ignored.
-        Exception twice = Record.Exception(() => p.Ui(() => { Handle(form, "下载ToolStripMenuItem_Click"); Handle(form, "下载ToolStripMenuItem_Click"); }));
+        Exception twice = Record.Exception(() => p.Ui(() => { p.Call("下载ToolStripMenuItem_Click"); p.Call("下载ToolStripMenuItem_Click"); }));
         p.Idle();
         Assert.Null(twice);
         string path = Path.Combine(downloads, "林晓 - 晨光");
@@ -315,7 +311,7 @@ public class PlayerTests
         Assert.NotNull(p.Get<PictureBox>("picAlbum").Image);
 
         // A window started without a network has no current song to refresh.
-        p.Ui(() => { using (FrmMain offline = new FrmMain()) Handle(offline, "btnRefresh_Click"); });
+        p.Ui(() => { using (FrmMain offline = new FrmMain()) p.Call("btnRefresh_Click", on: offline); });
     }
 
     [Fact]
