@@ -75,7 +75,7 @@ public class MusicTests
         Assert.False(n.Loaded);
         Assert.NotNull(n.Lrc);
         Kuwo w = new Kuwo("RTIST':'无','ALBUM':'','ALBUMID':'1','ARTIST':'无','ARTISTID':'1','MUSICRID':'MUSIC_999','MUTI_VER':'0','NAME':'无','NEW':'0',");
-        Assert.True(w.GetData());
+        Assert.False(w.GetData());
         Assert.False(w.Loaded);
     }
 

@@ -44,9 +44,8 @@ namespace Music
                 Lrc = Lyric.ParseKuwo(Id);
                 //链接
                 Url = Tools.Get("http://antiserver.kuwo.cn/anti.s?response=url&type=convert_url&br=320kmp3&format=mp3&rid=" + Id);
-                if (Tools.CheckUri(Url))
-                    Loaded = true;
-                return true;
+                Loaded = Tools.CheckUri(Url);
+                return Loaded;
 
             }
             catch
