@@ -283,10 +283,11 @@ namespace taltavo
         public Song ReSearch(Song s)
         {
             status.Text = "正在重新查询歌曲";
+            string word = Uri.EscapeDataString(s.Name);
             List<Song> tempSong = new List<Song>();
             #region 网易
             status.Text = "正在查询网易音乐";
-            var t = Tools.Get($"https://music.api.example/api.php?callback=jQuery11130182920795747622_1585018563804&types=search&count=30&source=netease&pages={1}&name={Uri.EscapeDataString(s.Name)}");
+            var t = Tools.Get($"https://music.api.example/api.php?callback=jQuery11130182920795747622_1585018563804&types=search&count=30&source=netease&pages={1}&name={word}");
             var m = Tools.GetMiddleTextMultiple(t, "{\"", "},");
             foreach (string item in m)
             {
@@ -304,7 +305,7 @@ namespace taltavo
             #region 虾米
             tempSong.Clear();
             status.Text = "正在查询虾米音乐";
-            t = Tools.Get($"https://music.api.example/api.php?callback=jQuery11130182920795747622_1585018563804&types=search&count=30&source=xiami&pages={1}&name={Uri.EscapeDataString(s.Name)}");
+            t = Tools.Get($"https://music.api.example/api.php?callback=jQuery11130182920795747622_1585018563804&types=search&count=30&source=xiami&pages={1}&name={word}");
             m = Tools.GetMiddleTextMultiple(t, "{\"", "},");
             foreach (string item in m)
             {
@@ -322,7 +323,7 @@ namespace taltavo
             #region 百度
             tempSong.Clear();
             status.Text = "正在查询百度音乐";
-            t = Tools.Get($"https://music.api.example/api.php?callback=jQuery11130182920795747622_1585018563804&types=search&count=30&source=baidu&pages={1}&name={Uri.EscapeDataString(s.Name)}");
+            t = Tools.Get($"https://music.api.example/api.php?callback=jQuery11130182920795747622_1585018563804&types=search&count=30&source=baidu&pages={1}&name={word}");
             m = Tools.GetMiddleTextMultiple(t, "{\"", "},");
             foreach (string item in m)
             {
@@ -340,7 +341,7 @@ namespace taltavo
             #region 酷我
             tempSong.Clear();
             status.Text = "正在查询酷我音乐";
-            t = Tools.Get($"http://search.kuwo.cn/r.s?SONGNAME={Uri.EscapeDataString(s.Name)}&ft=music&rformat=json&encoding=utf8&rn=30&callback=song&vipver=MUSIC_8.0.3.1");
+            t = Tools.Get($"http://search.kuwo.cn/r.s?SONGNAME={word}&ft=music&rformat=json&encoding=utf8&rn=30&callback=song&vipver=MUSIC_8.0.3.1");
             m = Tools.GetMiddleTextMultiple(t, "{'AA", "tpay");
             foreach (string item in m)
             {
@@ -358,7 +359,7 @@ namespace taltavo
             #region QQ
             tempSong.Clear();
             status.Text = "正在查询QQ音乐";
-            t = Tools.Get($"https://music.api.example/api.php?callback=jQuery11130182920795747622_1585018563804&types=search&count=30&source=tencent&pages={1}&name={Uri.EscapeDataString(s.Name)}");
+            t = Tools.Get($"https://music.api.example/api.php?callback=jQuery11130182920795747622_1585018563804&types=search&count=30&source=tencent&pages={1}&name={word}");
             m = Tools.GetMiddleTextMultiple(t, "{\"", "},");
             foreach (string item in m)
             {
@@ -377,7 +378,7 @@ namespace taltavo
             tempSong.Clear();
             tempSong.Clear();
             status.Text = "正在查询酷狗音乐";
-            t = Tools.Get(string.Format("https://music.api.example/api.php?callback=jQuery11130182920795747622_1585018563804&types=search&count=30&source=kugou&pages={0}&name={1}", 1, Uri.EscapeDataString(s.Name)));
+            t = Tools.Get(string.Format("https://music.api.example/api.php?callback=jQuery11130182920795747622_1585018563804&types=search&count=30&source=kugou&pages={0}&name={1}", 1, word));
             m = Tools.GetMiddleTextMultiple(t, "{\"", "},");
             foreach (string item in m)
             {

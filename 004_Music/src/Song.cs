@@ -141,8 +141,9 @@ namespace Music
             // first result that both equals s and loads is returned. GetData runs only on exact
             // matches, which keeps the number of requests down.
             List<Song> ss = new List<Song>();
+            string word = Uri.EscapeDataString(s.Name);
             //网易
-            string src = Tools.Get(string.Format(Netease.api, 1, Uri.EscapeDataString(s.Name)));
+            string src = Tools.Get(string.Format(Netease.api, 1, word));
             // Each "{\"" … "}," fragment is taken as one result record.
             string[] infos = Tools.GetMiddleTextMultiple(src, "{\"", "},");
             foreach (string info in infos)
@@ -162,7 +163,7 @@ namespace Music
             }
             ss.Clear();
             //虾米
-            src = Tools.Get(string.Format(Xiami.api, 1, Uri.EscapeDataString(s.Name)));
+            src = Tools.Get(string.Format(Xiami.api, 1, word));
             infos = Tools.GetMiddleTextMultiple(src, "{\"", "},");
             foreach (string info in infos)
             {
@@ -183,7 +184,7 @@ namespace Music
             }
             ss.Clear();
             //百度
-            src = Tools.Get(string.Format(Baidu.api, 1, Uri.EscapeDataString(s.Name)));
+            src = Tools.Get(string.Format(Baidu.api, 1, word));
             infos = Tools.GetMiddleTextMultiple(src, "{\"", "},");
             foreach (string info in infos)
             {
@@ -202,7 +203,7 @@ namespace Music
             }
             ss.Clear();
             //酷我
-            src = Tools.Get(string.Format(Kuwo.api, Uri.EscapeDataString(s.Name)));
+            src = Tools.Get(string.Format(Kuwo.api, word));
             infos = Tools.GetMiddleTextMultiple(src, "{'AA", "tpay");
             foreach (string info in infos)
             {
@@ -221,7 +222,7 @@ namespace Music
             }
             ss.Clear();
             //QQ音乐
-            src = Tools.Get(string.Format(QQ.api, 1, Uri.EscapeDataString(s.Name)));
+            src = Tools.Get(string.Format(QQ.api, 1, word));
             infos = Tools.GetMiddleTextMultiple(src, "{\"", "},");
             foreach (string info in infos)
             {
@@ -240,7 +241,7 @@ namespace Music
             }
             ss.Clear();
             //酷狗音乐
-            src = Tools.Get(string.Format(Kugou.api, 1, Uri.EscapeDataString(s.Name)));
+            src = Tools.Get(string.Format(Kugou.api, 1, word));
             infos = Tools.GetMiddleTextMultiple(src, "{\"", "},");
             foreach (string info in infos)
             {
