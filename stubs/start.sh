@@ -27,7 +27,7 @@ fi
 # --player: runs the player from its build folder under Mono, with the res\ names it opens resolved
 # there and the explorer.exe stand-in on PATH.
 if [ "$1" = "--player" ]; then
-  cd ../001_taltavo/bin/Debug/net48
+  cd ../taltavo/bin/Debug/net48
   for f in res/*; do ln -sfn "$f" "res\\${f#res/}"; done
   PATH="$OLDPWD/bin:$PATH" MONO_IOMAP=all exec mono taltavo.exe
 fi
