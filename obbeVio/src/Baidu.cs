@@ -1,5 +1,5 @@
 using Music;
-using Program = ToolBox.Tools;
+using ToolBox;
 using System;
 
 namespace obbeVio
@@ -28,30 +28,30 @@ namespace obbeVio
 
         public override bool GetData()
         {
-            Src = Program.Get($"https://music-api.example/api.php?callback=jQuery11130182920795747622_1585018563804&types=url&id={Id}&source=baidu");
-            string PicId = Program.GetMiddleText(Info, "pic_id\":\"", "\",\"url_id");
-            string t = Program.Get($"https://music-api.example/api.php?callback=jQuery11130182920795747622_1585018563804&types=pic&id={PicId}&source=baidu");
+            Src = Tools.Get($"https://music-api.example/api.php?callback=jQuery11130182920795747622_1585018563804&types=url&id={Id}&source=baidu");
+            string PicId = Tools.GetMiddleText(Info, "pic_id\":\"", "\",\"url_id");
+            string t = Tools.Get($"https://music-api.example/api.php?callback=jQuery11130182920795747622_1585018563804&types=pic&id={PicId}&source=baidu");
 
-            Pic = Program.GetImage(Program.GetMiddleText(t, "url\":\"", "\"})").Replace("\\", ""));
+            Pic = Tools.GetImage(Tools.GetMiddleText(t, "url\":\"", "\"})").Replace("\\", ""));
 
-            string v = Program.Get($"http://lyric-api.example/api.php?callback=jQuery11130182920795747622_1585018563804&types=lyric&id={Id}&source=baidu");
+            string v = Tools.Get($"http://lyric-api.example/api.php?callback=jQuery11130182920795747622_1585018563804&types=lyric&id={Id}&source=baidu");
             // Escaped "\n" becomes a real line break and escaped "\r" is dropped before parsing.
-            Lrc = Lyric.Parse(Program.GetMiddleText(v, "lyric\":\"", "\",\"tlyric").Trim().Replace("\\n", "\n").Replace("\\r", ""));
+            Lrc = Lyric.Parse(Tools.GetMiddleText(v, "lyric\":\"", "\",\"tlyric").Trim().Replace("\\n", "\n").Replace("\\r", ""));
             // Cut between the "url" and "size" keys, so the reply must keep that key order.
             // Backslashes are removed to undo escaped slashes.
-            Url = Program.GetMiddleText(Src, "url\":\"", "\",\"size").Replace("\\", "");
-            return Program.CheckUri(Url);
+            Url = Tools.GetMiddleText(Src, "url\":\"", "\",\"size").Replace("\\", "");
+            return Tools.CheckUri(Url);
         }
 
         public Baidu(string info)
         {
             // Each field below is read between fixed key markers, so the search result must keep
             // this key order.
-            Info = Program.SignToEnglish(info);
-            Id = Program.GetMiddleText(Info, "id\":\"", "\",\"name");
-            Artist = Program.RemoveInvalidFile(Program.GetMiddleText(Info, "artist\":[\"", "\"],\"album"));
-            Album = Program.GetMiddleText(info, "album\":\"", "\",\"pic_id");
-            Name = Program.RemoveInvalidFile(Program.GetMiddleText(Info, "name\":\"", "\",\"artist"));
+            Info = Tools.SignToEnglish(info);
+            Id = Tools.GetMiddleText(Info, "id\":\"", "\",\"name");
+            Artist = Tools.RemoveInvalidFile(Tools.GetMiddleText(Info, "artist\":[\"", "\"],\"album"));
+            Album = Tools.GetMiddleText(info, "album\":\"", "\",\"pic_id");
+            Name = Tools.RemoveInvalidFile(Tools.GetMiddleText(Info, "name\":\"", "\",\"artist"));
             Format = "mp3";
         }
     }

@@ -1,5 +1,5 @@
 using Music;
-using Program = ToolBox.Tools;
+using ToolBox;
 using System;
 using System.Web;
 
@@ -22,12 +22,12 @@ namespace obbeVio
         string src { get; set; }
         public Wesing(string info)
         {
-            Info = Program.SignToEnglish(info);
+            Info = Tools.SignToEnglish(info);
             // Each field is cut between fixed neighbouring keys, so this relies on the exact key
             // order and spacing of the listing text.
-            Id = Program.GetMiddleText(Info, "shareid\": \"", "\", \"stralbumid");
-            Artist = Program.RemoveInvalidFile(Program.GetMiddleText(Info, "<Artist>", "</Artist>"));
-            Name = Program.RemoveInvalidFile(Program.GetMiddleText(Info, "title\": \"", "\", \"ugcmask"));
+            Id = Tools.GetMiddleText(Info, "shareid\": \"", "\", \"stralbumid");
+            Artist = Tools.RemoveInvalidFile(Tools.GetMiddleText(Info, "<Artist>", "</Artist>"));
+            Name = Tools.RemoveInvalidFile(Tools.GetMiddleText(Info, "title\": \"", "\", \"ugcmask"));
         }
         /// <summary>
         /// 获取信息
@@ -36,22 +36,22 @@ namespace obbeVio
         {
             try
             {
-                src = Program.Get(cgi + Id);
-                Pic = Program.GetImage(Program.GetMiddleText(src, "cover\": \"", "\", \"ctime").Replace("\\", ""));
+                src = Tools.Get(cgi + Id);
+                Pic = Tools.GetImage(Tools.GetMiddleText(src, "cover\": \"", "\", \"ctime").Replace("\\", ""));
                 // Video is chosen when ".mp4" appears anywhere in the details, not only in the
                 // play link.
                 if (src.Contains(".mp4"))
                 {
                     Format = "mp4";
-                    Url = Program.GetMiddleText(src, "playurl_video\": \"", "\", \"poi_id").Replace("\\", "");
+                    Url = Tools.GetMiddleText(src, "playurl_video\": \"", "\", \"poi_id").Replace("\\", "");
                 }
                 else
                 {
                     Format = "m4a";
-                    Url = Program.GetMiddleText(src, "playurl\": \"", "\", \"playurl_video").Replace("\\", "");        
+                    Url = Tools.GetMiddleText(src, "playurl\": \"", "\", \"playurl_video").Replace("\\", "");        
                 }
                 // Success depends on the link being reachable, not just parsed.
-                bool c = Program.CheckUri(Url);
+                bool c = Tools.CheckUri(Url);
                 Loaded = c;
                 return c;
             }
