@@ -150,14 +150,14 @@ namespace Music
             {
                 ss.Add(new Netease(info));
             }
-            foreach (var son in ss)
+            foreach (var song in ss)
             {
-                if (son.Equals(s))
+                if (song.Equals(s))
                 {
-                    son.GetData();
-                    if (son.Loaded)
+                    song.GetData();
+                    if (song.Loaded)
                     {
-                        return son;
+                        return song;
                     }
                 }
             }
@@ -169,15 +169,15 @@ namespace Music
             {
                 ss.Add(new Xiami(info));
             }
-            foreach (var son in ss)
+            foreach (var song in ss)
             {
-                if (son.Equals(s))
+                if (song.Equals(s))
                 {
 
-                    son.GetData();
-                    if (son.Loaded)
+                    song.GetData();
+                    if (song.Loaded)
                     {
-                        return son;
+                        return song;
                     }
 
                 }
@@ -190,14 +190,14 @@ namespace Music
             {
                 ss.Add(new Baidu(info));
             }
-            foreach (var son in ss)
+            foreach (var song in ss)
             {
-                if (son.Equals(s))
+                if (song.Equals(s))
                 {
-                    son.GetData();
-                    if (son.Loaded)
+                    song.GetData();
+                    if (song.Loaded)
                     {
-                        return son;
+                        return song;
                     }
                 }
             }
@@ -209,14 +209,14 @@ namespace Music
             {
                 ss.Add(new Kuwo(info));
             }
-            foreach (var son in ss)
+            foreach (var song in ss)
             {
-                if (son.Equals(s))
+                if (song.Equals(s))
                 {
-                    son.GetData();
-                    if (son.Loaded)
+                    song.GetData();
+                    if (song.Loaded)
                     {
-                        return son;
+                        return song;
                     }
                 }
             }
@@ -228,14 +228,14 @@ namespace Music
             {
                 ss.Add(new QQ(info));
             }
-            foreach (var son in ss)
+            foreach (var song in ss)
             {
-                if (son.Equals(s))
+                if (song.Equals(s))
                 {
-                    son.GetData();
-                    if (son.Loaded)
+                    song.GetData();
+                    if (song.Loaded)
                     {
-                        return son;
+                        return song;
                     }
                 }
             }
@@ -247,14 +247,14 @@ namespace Music
             {
                 ss.Add(new Kugou(info));
             }
-            foreach (var son in ss)
+            foreach (var song in ss)
             {
-                if (son.Equals(s))
+                if (song.Equals(s))
                 {
-                    son.GetData();
-                    if (son.Loaded)
+                    song.GetData();
+                    if (song.Loaded)
                     {
-                        return son;
+                        return song;
                     }
                 }
             }

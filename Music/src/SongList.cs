@@ -53,7 +53,6 @@ namespace Music
             {
                 res.SubItems.Add(new ListOfNetease(item));
             }
-            string get = Tools.GetRightText(src, "status");
             res.Title=title;
             res.Text=res.Title;
             return res;
