@@ -174,12 +174,12 @@ public class PlayerTests
 
         var trcVol = p.Get<LayeredTrackBar>("trcVol");
         p.Ui(() => trcVol.Value = 0.3);
-        p.Call("trcVol_Scroll", trcVol);
+        p.Call("trcVol_Click", trcVol);
         Assert.Equal(30, player.settings.volume);
 
         var trcDur = p.Get<LayeredTrackBar>("trcDur");
         p.Ui(() => trcDur.Value = 0.5);
-        p.Call("trackBa_MouseDown", trcDur, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+        p.Call("trcDur_MouseDown", trcDur, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
         Assert.Equal(player.currentMedia.duration / 2, player.Ctlcontrols.currentPosition, 0);
         Assert.True(PlayerFixture.WaitFor(() => trcDur.Value >= 0.5 && p.Get<Label>("lblDuration").Text.EndsWith("/" + player.currentMedia.durationString), 5));
 
@@ -327,7 +327,7 @@ public class PlayerTests
 
         var trcOpacity = p.Get<LayeredTrackBar>("trcOpacity");
         p.Ui(() => trcOpacity.Value = 0.6);
-        p.Call("opaCity_Click", trcOpacity);
+        p.Call("trcOpacity_Click", trcOpacity);
         Assert.Equal(0.6, form.Opacity, 1);
 
         p.Ui(() => p.Get<CheckBox>("chkTop").Checked = true);

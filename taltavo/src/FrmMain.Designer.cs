@@ -894,7 +894,7 @@ namespace taltavo
             this.trcOpacity.TabIndex = 18;
             this.trcOpacity.Text = "layeredTrackBar1";
             this.trcOpacity.Value = 0.9D;
-            this.trcOpacity.Click += new System.EventHandler(this.opaCity_Click);
+            this.trcOpacity.Click += new System.EventHandler(this.trcOpacity_Click);
             // 
             // btnOpenPath
             // 
@@ -1225,7 +1225,7 @@ namespace taltavo
             this.trcDur.TabIndex = 23;
             this.trcDur.Text = "layeredTrackBar1";
             this.trcDur.Value = 0D;
-            this.trcDur.MouseDown += new System.Windows.Forms.MouseEventHandler(this.trackBa_MouseDown);
+            this.trcDur.MouseDown += new System.Windows.Forms.MouseEventHandler(this.trcDur_MouseDown);
             // 
             // btnNext
             // 
@@ -1335,7 +1335,7 @@ namespace taltavo
             this.trcVol.TabIndex = 17;
             this.trcVol.Text = "layeredTrackBar1";
             this.trcVol.Value = 0.5D;
-            this.trcVol.Click += new System.EventHandler(this.trcVol_Scroll);
+            this.trcVol.Click += new System.EventHandler(this.trcVol_Click);
             // 
             // picLoading
             // 

@@ -522,7 +522,7 @@ namespace taltavo
                 PauseImage = Image.FromFile("res\\play.png");
             }
         }
-        private void trcVol_Scroll(object sender, EventArgs e)
+        private void trcVol_Click(object sender, EventArgs e)
         {
             // The slider value is scaled to the player's 0 to 100 range, so 0.5 gives 50.
             player.settings.volume = (int)(trcVol.Value * 100);
@@ -534,7 +534,7 @@ namespace taltavo
             {
             }
         }
-        private void trackBa_MouseDown(object sender, MouseEventArgs e)
+        private void trcDur_MouseDown(object sender, MouseEventArgs e)
         {
             #region
             lock (sender)
@@ -880,7 +880,7 @@ namespace taltavo
         {
             Close();
         }
-        private void opaCity_Click(object sender, EventArgs e)
+        private void trcOpacity_Click(object sender, EventArgs e)
         {
             // The slider value is used directly as the form opacity; the designer default is 0.9.
             Opacity = trcOpacity.Value;
