@@ -57,7 +57,6 @@ namespace taltavo
                 lstGedan.ForeColor = value;
                 lstSong.ForeColor = value;
                 tabGedan.ForeColor = value;
-                tabGedan.ForeColor = value;
                 tabGedan.PageDownTxtColor = value;
                 tabGedan.PageHoverTxtColor = value;
                 tabGedan.PageNormlTxtColor = value;
@@ -66,7 +65,6 @@ namespace taltavo
                 tabMenu.PageHoverTxtColor = value;
                 tabMenu.PageNormlTxtColor = value;
                 txtPath.ForeColor = value;
-                txtId.ForeColor = value;
                 lrcView.ForeColor = value;
             }
         }
@@ -376,7 +374,6 @@ namespace taltavo
             #endregion
             #region 酷狗
             tempSong.Clear();
-            tempSong.Clear();
             status.Text = "正在查询酷狗音乐";
             t = Tools.Get(string.Format("https://music.api.example/api.php?callback=jQuery11130182920795747622_1585018563804&types=search&count=30&source=kugou&pages={0}&name={1}", 1, word));
             m = Tools.GetMiddleTextMultiple(t, "{\"", "},");
@@ -617,7 +614,7 @@ namespace taltavo
                         // lyric's own Offset. The slider maps (Value*100 - 50)/10, so 0.25 gives
                         // -2.5 s and 0.5 gives 0. The loop selects the last line whose Time is at
                         // or before that target.
-                        double time = d + (double)(trcOffset.Value * 100 - 50) / 10 + l.Offset;
+                        double time = d + (trcOffset.Value * 100 - 50) / 10 + l.Offset;
                         for (int i = l.Words.Count - 1; i >= 0; i--)
                         {
                             if (l.Words[i].Time <= time)
