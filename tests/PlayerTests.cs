@@ -12,7 +12,7 @@ using taltavo;
 using Xunit;
 
 /// <summary>
-/// One test a job of the main window, driven through its handlers against the replacement server.
+/// The main window, driven through its handlers against the replacement server.
 /// </summary>
 [Collection("player")]
 public class PlayerTests
